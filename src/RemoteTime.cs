@@ -7,9 +7,9 @@ namespace QUARITOR.RemoteTime
         public static readonly DateTime EpochDateTime = new DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
-        /// Builds a fresh value on each read, equal to EpochDateTime.
+        /// Gives a copy of EpochDateTime on each read.
         /// </summary>
-        public static DateTime NewEpochDateTimeUtc => new DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc);
+        public static DateTime NewEpochDateTimeUtc => EpochDateTime;
 
         public static TimeSpan EpochTimeSpanUtc => DateTime.UtcNow - NewEpochDateTimeUtc;
     }
